@@ -34,7 +34,7 @@ namespace FitGen
 
         public bool LoadBaseConfigFile(string filename)
         {
-            if (!File.Exists(filename))
+            if (!System.IO.File.Exists(filename))
             {
                 Console.Error.Write("ERROR reading " + filename + ".  The file does not exist.");
                 return false;
@@ -43,7 +43,7 @@ namespace FitGen
             try
             {
                 Console.WriteLine("Parsing " + filename + "...");
-                LoadBaseConfig(File.ReadAllText(filename));
+                LoadBaseConfig(System.IO.File.ReadAllText(filename));
                 return true;
             }
             catch (Exception ex)

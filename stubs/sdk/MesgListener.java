@@ -1,0 +1,1 @@
+// Stands in for the FIT SDK file MesgListener.java.

@@ -1,0 +1,1 @@
+// Stands in for the FIT SDK file fit_buffered_record_mesg_listener.hpp.

@@ -1,0 +1,1 @@
+// Stands in for the FIT SDK file fit_developer_field_description.hpp.
