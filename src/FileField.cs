@@ -47,10 +47,10 @@ namespace FitGen
                         switch (Field.Name)
                         {
                             case "file":
-                                return "FIT_FILE_" + FileMesgValue.FileMesg.File.Type.ToUpper();
+                                return "FIT_FILE_" + Program.Profile.Mesgs.Capabilities[FileMesgValue.Index].FileType.ToUpper();
 
                             case "mesg_num":
-                                return "FIT_MESG_NUM_" + FileMesgValue.FileMesg.Mesg.Name.ToUpper();
+                                return "FIT_MESG_NUM_" + Program.Profile.Mesgs.Capabilities[FileMesgValue.Index].Mesg.Name.ToUpper();
 
                             case "count_type":
                                 return "FIT_MESG_COUNT_" + Program.Profile.Mesgs.Capabilities[FileMesgValue.Index].CountType.ToUpper();

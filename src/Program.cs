@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace FitGen
@@ -71,7 +72,7 @@ namespace FitGen
                 if ( Array.IndexOf( Languages, language ) < 0 )
                     return Fail( "unknown language " + language );
             }
-            foreach ( string sheet in sheets )
+            foreach ( string sheet in sheets.Concat( baseFiles ) )
             {
                 if ( !System.IO.File.Exists( sheet ) )
                     return Fail( "cannot read " + sheet );
@@ -162,6 +163,7 @@ namespace FitGen
                 else if ( type != null && csv.Get( row, valueNameCol ) != "" )
                 {
                     TypeValue value = new TypeValue();
+                    value.Type = type;
                     value.Name = csv.Get( row, valueNameCol );
                     string number = csv.Get( row, valueCol ).Trim();
                     value.Value = number.StartsWith( "0x" ) ? Convert.ToInt64( number.Substring( 2 ), 16 ).ToString() : number;
@@ -190,10 +192,16 @@ namespace FitGen
             List<Mesg> mesgs = new List<Mesg>();
             Mesg mesg = null;
             Field field = null;
+            Type mesgNum = Profile.Types.Get( "mesg_num" );
             for ( int row = 1; row < csv.Rows; row++ )
             {
                 string fieldName = csv.Get( row, fieldNameCol );
-                if ( csv.Get( row, mesgNameCol ) != "" )
+                if ( csv.Get( row, mesgNameCol ) != "" && mesgNum != null && mesgNum.GetValue( csv.Get( row, mesgNameCol ) ) == null )
+                {
+                    mesg = null; // A section heading: a name that is not a message number
+                    field = null;
+                }
+                else if ( csv.Get( row, mesgNameCol ) != "" )
                 {
                     mesg = new Mesg();
                     mesg.Name = csv.Get( row, mesgNameCol );

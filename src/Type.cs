@@ -147,6 +147,8 @@ namespace FitGen
     // A named value of a type; Value holds the number as decimal text.
     public class TypeValue
     {
+        public Type Type { get; set; }
+
         public string Name { get; set; } = "";
 
         public string Value { get; set; } = "";
