@@ -13,7 +13,7 @@ namespace FitGen
     // bundle of each language for a release profile and a product.
     public class Program
     {
-        public const string Usage = "Usage: FitGen -version <major.minor> [-out <folder>] [-lang <language>]... [-profile <name>] [-product <name>] [-base <BASE config.csv>]... <Types.csv> <Messages.csv> [<Messages.csv>]...";
+        private const string Usage = "Usage: FitGen -version <major.minor> [-out <folder>] [-lang <language>]... [-profile <name>] [-product <name>] [-base <BASE config.csv>]... <Types.csv> <Messages.csv> [<Messages.csv>]...";
 
         public static ProgramConfig Config { get; private set; } = new ProgramConfig();
 
@@ -28,7 +28,7 @@ namespace FitGen
             }
             catch ( Exception e )
             {
-                Console.Error.Write( "ERROR {0}\n", e.Message );
+                Console.Error.Write( "ERROR {0}\n{1}\n", e.Message, Usage );
                 return 1;
             }
         }
@@ -147,7 +147,7 @@ namespace FitGen
             CSVReader csv = new CSVReader();
             csv.Read( text );
             int typeNameCol = csv.FindCol( "Type Name" ), baseTypeCol = csv.FindCol( "Base Type" );
-            int valueNameCol = csv.FindCol( "Value Name" ), valueCol = csv.FindCol( "Value" ), commentCol = csv.FindCol( "Comment" );
+            int valueNameCol = csv.FindCol( "Value Name" ), valueCol = csv.FindCol( "Value" );
             Dictionary<int, string> products = GetProducts( csv );
             Type type = null;
 
@@ -157,7 +157,6 @@ namespace FitGen
                 {
                     type = new Type( GetBaseType( csv.Get( row, baseTypeCol ), csv.Get( row, typeNameCol ) ) );
                     type.Name = csv.Get( row, typeNameCol );
-                    type.Comment = csv.Get( row, commentCol );
                     Profile.Types.Add( type );
                 }
                 else if ( type != null && csv.Get( row, valueNameCol ) != "" )
@@ -167,7 +166,6 @@ namespace FitGen
                     value.Name = csv.Get( row, valueNameCol );
                     string number = csv.Get( row, valueCol ).Trim();
                     value.Value = number.StartsWith( "0x" ) ? Convert.ToInt64( number.Substring( 2 ), 16 ).ToString() : number;
-                    value.Comment = csv.Get( row, commentCol );
                     type.Values.Add( value );
                     if ( type.Name == "file" )
                         SetCells( Profile.Files.AddFileWithType( value.Name ), csv, row, products );
@@ -230,7 +228,6 @@ namespace FitGen
                 {
                     SubField subField = new SubField( GetType( csv.Get( row, typeCol ), fieldName ) );
                     subField.Name = fieldName;
-                    subField.Comment = csv.Get( row, commentCol );
                     subField.Scale = GetNumber( csv, row, "Scale", 1 );
                     subField.Offset = GetNumber( csv, row, "Offset", 0 );
                     subField.Units = csv.GetNumValues( row, csv.FindCol( "Units" ) ) == 1 ? csv.Get( row, csv.FindCol( "Units" ) ) : "";

@@ -19,8 +19,6 @@ namespace FitGen
         #region Properties
         public string Name { get; set; }
 
-        public string Comment { get; set; } = "";
-
         public int BaseType { get; private set; }
 
         public string BaseTypeName
@@ -152,8 +150,6 @@ namespace FitGen
         public string Name { get; set; } = "";
 
         public string Value { get; set; } = "";
-
-        public string Comment { get; set; } = "";
     }
     #endregion
 }

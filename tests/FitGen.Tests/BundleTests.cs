@@ -28,13 +28,13 @@ namespace FitGen.Tests
         }
 
         [Theory]
-        [InlineData("cpp", typeof(FitProfileResourcesCpp), "Fit/fit_profile.hpp", "FIT_FLOAT32 speed;", "{ 5, \"distance\", \"uint32\", \"FLOAT32\", 100, 0, \"m\", -1, true,")]
-        [InlineData("objcpp", typeof(FitProfileResourcesObjcpp), "ObjcHeader/FITMessage.h", "FITFloat32 *speed;", "@property(nonatomic, nullable) FITEvent *event;")]
-        [InlineData("cs", typeof(FitProfileResourcesCSharp), "Fit/Profile.cs", "public Single @speed;", "Maps = new long[][] { new long[] { 0, 43 }, new long[] { 0, 42 } }")]
-        [InlineData("swift", typeof(FitProfileResourcesSwift), "Profile/Profile.swift", "public var `speed`: Float64?", "public func getEvent() -> Event?")]
-        [InlineData("js", typeof(FitProfileResourceJavaScript), "Src/profile.js", "num: 6, name: \"speed\", type: \"uint16\", baseType: \"uint16\", scale: 1000,", "export default Profile;")]
-        [InlineData("py", typeof(FitProfileResourcePython), "Src/profile.py", "'num': 6, 'name': 'speed', 'type': 'uint16', 'base_type': 'uint16', 'scale': 1000,", "'is_accumulated': True,")]
-        public void EachLanguageWritesItsListedFilesAndRendersTheProfile(string language, System.Type resources, string profileFile, string scaledField, string detail)
+        [InlineData("cpp", typeof(FitProfileResourcesCpp), "Fit/fit_profile.hpp", "FIT_FLOAT32 speed;", "{ 5, \"distance\", \"uint32\", \"FLOAT32\", 100, 0, \"m\", -1, true,", "g++ -std=c++17 -fsyntax-only -Wall -Werror -x c++ Fit/fit_profile.hpp")]
+        [InlineData("objcpp", typeof(FitProfileResourcesObjcpp), "ObjcHeader/FITMessage.h", "FITFloat32 *speed;", "@property(nonatomic, nullable) FITEvent *event;", null)]
+        [InlineData("cs", typeof(FitProfileResourcesCSharp), "Fit/Profile.cs", "public Single @speed;", "Maps = new long[][] { new long[] { 0, 43 }, new long[] { 0, 42 } }", "dotnet build -nologo -v q")]
+        [InlineData("swift", typeof(FitProfileResourcesSwift), "Profile/Profile.swift", "public var `speed`: Float64?", "public func getEvent() -> Event?", null)]
+        [InlineData("js", typeof(FitProfileResourceJavaScript), "Src/profile.js", "num: 6, name: \"speed\", type: \"uint16\", baseType: \"uint16\", scale: 1000,", "export default Profile;", "node --input-type=module -e \"import p from './Src/profile.js'; if (p.messages[20].fields[6].scale !== 1000) process.exit(1);\"")]
+        [InlineData("py", typeof(FitProfileResourcePython), "Src/profile.py", "'num': 6, 'name': 'speed', 'type': 'uint16', 'base_type': 'uint16', 'scale': 1000,", "'is_accumulated': True,", "python3 -c \"import runpy; assert runpy.run_path('Src/profile.py')['Profile']['messages'][20]['fields'][6]['scale'] == 1000\"")]
+        public void EachLanguageWritesItsListedFilesAndRendersTheProfile(string language, System.Type resources, string profileFile, string scaledField, string detail, string check)
         {
             string folder = Path.Combine(Run.OnExample("-lang", language, "-profile", "HealthSDK+Custom"), language);
 
@@ -44,6 +44,15 @@ namespace FitGen.Tests
             Assert.Contains(scaledField, profile);
             Assert.Contains(detail, profile);
             Assert.DoesNotContain("<%", profile);
+            if (check != null)
+            {
+                // The language's own tool reads the rendered profile
+                string[] command = check.Split(' ', 2);
+                Process process = Process.Start(new ProcessStartInfo(command[0], command[1]) { WorkingDirectory = folder, RedirectStandardOutput = true, RedirectStandardError = true });
+                string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();
+                process.WaitForExit();
+                Assert.True(process.ExitCode == 0, output);
+            }
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace FitGen.Tests
                 ",3,heart_rate,uint8,,,,,beats/min,,,,,,,1\n" +
                 ",7,power,uint16,,,,,watts,,,,,,,1\n");
             string error;
-            Assert.Equal(0, Run.Main(out error, "-version", "21.188", "-out", Run.NewFolder(), "-lang", "py", "-product", "Sensor",
+            Assert.Equal(0, Run.FitGen(out error, "-version", "21.188", "-out", Run.NewFolder(), "-lang", "py", "-product", "Sensor",
                 "-base", Run.Example("BaseConfig.csv"), Run.Example("Types.csv"), Run.Example("Messages.csv"), custom));
             Profile profile = Program.Profile;
             Assert.Equal((1, 0), (Program.Config.ProductIndex, Program.Config.MesgIndex));
@@ -74,18 +74,18 @@ namespace FitGen.Tests
         {
             string error;
             string types = Run.Example("Types.csv"), mesgs = Run.Example("Messages.csv");
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", types, Path.Combine(Run.Examples, "Missing.csv")));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", types, Path.Combine(Run.Examples, "Missing.csv")));
             Assert.Contains("cannot read", error);
             Assert.Contains("Usage: FitGen", error);
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", "-colour", "red", types, mesgs));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-colour", "red", types, mesgs));
             Assert.Contains("unknown option -colour", error);
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", "-product", "Phone", "-lang", "py", types, mesgs));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-product", "Phone", "-lang", "py", types, mesgs));
             Assert.Contains("no product column names Phone", error);
-            Assert.Equal(1, Run.Main(out error, types, mesgs));
+            Assert.Equal(1, Run.FitGen(out error, types, mesgs));
             Assert.Contains("-version", error);
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", "-lang", "rust", types, mesgs));
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", types));
-            Assert.Equal(1, Run.Main(out error, "-version", "21.188", "-out"));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-lang", "rust", types, mesgs));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", types));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-out"));
         }
     }
 }

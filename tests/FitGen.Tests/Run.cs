@@ -30,11 +30,11 @@ namespace FitGen.Tests
             all[args.Length + 6] = Example("Types.csv");
             all[args.Length + 7] = Example("Messages.csv");
             string error;
-            Assert(Main(out error, all) == 0, error);
+            Assert(FitGen(out error, all) == 0, error);
             return folder;
         }
 
-        public static int Main(out string error, params string[] args)
+        public static int FitGen(out string error, params string[] args)
         {
             TextWriter stderr = Console.Error;
             StringWriter writer = new StringWriter();

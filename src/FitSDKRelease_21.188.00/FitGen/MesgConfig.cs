@@ -13,8 +13,7 @@ namespace FitGen
 
         public MesgConfig(Mesg mesg, int productIndex)
         {
-            this.mesg = mesg;
-            this.ProductIndex = productIndex;
+            this.mesg = mesg; // One configuration for each product index
         }
 
         public Mesg Mesg
@@ -24,8 +23,6 @@ namespace FitGen
                 return this.mesg;
             }
         }
-
-        public int ProductIndex { get; private set; }
 
         public List<MesgDefConfig> AltMesgDefConfigs
         {

@@ -9,7 +9,6 @@ namespace FitGen {
 		private double scale = 1.0;
 		private double offset = 0;
 		private string units = "";
-		private string comment = "";
 		private List<FieldComponent> components = new List<FieldComponent>();
 		private List<SubFieldMap> maps = new List<SubFieldMap>();
 
@@ -21,8 +20,6 @@ namespace FitGen {
 			scale = subField.scale;
 			offset = subField.offset;
 			units = subField.units;
-			if(subField.Comment != "")
-				comment = subField.Comment;
 			components = subField.components;
 			maps = subField.maps;
 		}
@@ -32,7 +29,6 @@ namespace FitGen {
 		public double Scale { get { return scale; } set { scale = value; } }
 		public double Offset { get { return offset; } set { offset = value; } }
 		public string Units { get { return units; } set { units = value; } }
-		public string Comment { get { return comment; } set { comment = value; } }
 		public List<FieldComponent> Components { get { return components; } }
 		public List<SubFieldMap> Maps { get { return maps; } }
 	}
