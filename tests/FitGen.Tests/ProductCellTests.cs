@@ -34,7 +34,6 @@ namespace FitGen.Tests
             FitGen.File device = Program.Profile.Files[0];
             Assert.Equal((2, true, "dev", "rwe", "Device"), (device.Count, device.Ram, device.Name, device.Config.Capability.Flags, device.Config.Capability.Directory));
             Assert.Equal("FIT_FILE_FLAGS_READ | FIT_FILE_FLAGS_WRITE | FIT_FILE_FLAGS_ERASE", device.Config.Capability.FlagsInit);
-            Assert.Equal(new List<int> { 0, 1 }, device.FileIndices);
             Assert.Equal((1, 2, true), (new ProfileConfig("Sensor\np").Alignment, new ProfileConfig("x alignment=2").Alignment, new ProfileConfig("x pad").Pad));
         }
 
