@@ -148,7 +148,7 @@ namespace FitGen
             csv.Read( text );
             int typeNameCol = csv.FindCol( "Type Name" ), baseTypeCol = csv.FindCol( "Base Type" );
             int valueNameCol = csv.FindCol( "Value Name" ), valueCol = csv.FindCol( "Value" );
-            Dictionary<int, string> products = GetProducts( csv );
+            Dictionary<int, ProfileConfig> products = GetProducts( csv );
             Type type = null;
 
             for ( int row = 1; row < csv.Rows; row++ )
@@ -180,11 +180,11 @@ namespace FitGen
             int mesgNameCol = csv.FindCol( "Message Name" ), fieldNumCol = csv.FindCol( "Field Def #" ), fieldNameCol = csv.FindCol( "Field Name" );
             int typeCol = csv.FindCol( "Field Type" ), arrayCol = csv.FindCol( "Array" ), commentCol = csv.FindCol( "Comment" );
             int refNameCol = csv.FindCol( "Ref Field Name" ), refValueCol = csv.FindCol( "Ref Field Value" );
-            Dictionary<int, string> products = GetProducts( csv );
-            foreach ( string header in products.Values )
+            Dictionary<int, ProfileConfig> products = GetProducts( csv );
+            foreach ( ProfileConfig product in products.Values )
             {
-                if ( !Profile.Configs.Exists( config => config.Name == new ProfileConfig( header ).Name ) )
-                    Profile.Configs.Add( new ProfileConfig( header ) );
+                if ( !Profile.Configs.Exists( config => config.Name == product.Name ) )
+                    Profile.Configs.Add( product );
             }
 
             List<Mesg> mesgs = new List<Mesg>();
@@ -218,7 +218,7 @@ namespace FitGen
                     field.Array = array == "" ? -1 : array == "N" ? 0 : Convert.ToInt32( array );
                     field.Scale = GetNumber( csv, row, "Scale", 1 );
                     field.Offset = GetNumber( csv, row, "Offset", 0 );
-                    field.Units = csv.GetNumValues( row, csv.FindCol( "Units" ) ) == 1 ? csv.Get( row, csv.FindCol( "Units" ) ) : "";
+                    field.Units = GetUnits( csv, row );
                     field.IsAccumulated = csv.Get( row, csv.FindCol( "Accumulate" ) ) == "1";
                     field.Components.AddRange( GetComponents( csv, row ) );
                     mesg.SetField( field );
@@ -230,7 +230,7 @@ namespace FitGen
                     subField.Name = fieldName;
                     subField.Scale = GetNumber( csv, row, "Scale", 1 );
                     subField.Offset = GetNumber( csv, row, "Offset", 0 );
-                    subField.Units = csv.GetNumValues( row, csv.FindCol( "Units" ) ) == 1 ? csv.Get( row, csv.FindCol( "Units" ) ) : "";
+                    subField.Units = GetUnits( csv, row );
                     subField.Components.AddRange( GetComponents( csv, row ) );
                     for ( int i = 0; i < csv.GetNumValues( row, refNameCol ); i++ )
                     {
@@ -285,6 +285,12 @@ namespace FitGen
             return csv.GetNumValues( row, col ) == 1 ? GetNumber( csv.Get( row, col ), defaultValue ) : defaultValue;
         }
 
+        private static string GetUnits( CSVReader csv, int row )
+        {
+            int col = csv.FindCol( "Units" );
+            return csv.GetNumValues( row, col ) == 1 ? csv.Get( row, col ) : "";
+        }
+
         private static double GetNumber( string value, double defaultValue )
         {
             return value.Trim() == "" ? defaultValue : double.Parse( value, CultureInfo.InvariantCulture );
@@ -304,25 +310,25 @@ namespace FitGen
             return Profile.Types.Get( typeName ) ?? new Type( GetBaseType( typeName, name ) );
         }
 
-        // The product columns of a sheet: the columns after 'Products:'
-        private static Dictionary<int, string> GetProducts( CSVReader csv )
+        // The product columns of a sheet: the columns after 'Products:', each with the product its header names
+        private static Dictionary<int, ProfileConfig> GetProducts( CSVReader csv )
         {
-            Dictionary<int, string> products = new Dictionary<int, string>();
+            Dictionary<int, ProfileConfig> products = new Dictionary<int, ProfileConfig>();
             int productsCol = csv.FindCol( "Products:" );
             List<string> header = csv.GetRow( 0 );
             for ( int col = productsCol + 1; productsCol >= 0 && col < header.Count; col++ )
             {
                 if ( header[col].Trim() != "" )
-                    products[col] = header[col];
+                    products[col] = new ProfileConfig( header[col] );
             }
             return products;
         }
 
-        private static void SetCells( object item, CSVReader csv, int row, Dictionary<int, string> products )
+        private static void SetCells( object item, CSVReader csv, int row, Dictionary<int, ProfileConfig> products )
         {
             Dictionary<string, string> itemCells = new Dictionary<string, string>();
-            foreach ( KeyValuePair<int, string> product in products )
-                itemCells[new ProfileConfig( product.Value ).Name] = csv.Get( row, product.Key );
+            foreach ( KeyValuePair<int, ProfileConfig> product in products )
+                itemCells[product.Value.Name] = csv.Get( row, product.Key );
             cells[item] = itemCells;
         }
 

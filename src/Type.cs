@@ -21,14 +21,20 @@ namespace FitGen
 
         public int BaseType { get; private set; }
 
+        // The base type's index into the tables of base types
+        private int BaseTypeNum
+        {
+            get { return this.BaseType & Fit.BASE_TYPE_NUM_MASK; }
+        }
+
         public string BaseTypeName
         {
-            get { return baseTypeNames[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return baseTypeNames[this.BaseTypeNum]; }
         }
 
         public int Size
         {
-            get { return Fit.baseTypeSizes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return Fit.baseTypeSizes[this.BaseTypeNum]; }
         }
 
         public List<TypeValue> Values { get; private set; } = new List<TypeValue>();
@@ -47,22 +53,22 @@ namespace FitGen
 
         public string JavaType
         {
-            get { return this.IsProfileEnum ? this.Name.ToUpperInterCaps() : javaTypes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return this.IsProfileEnum ? this.Name.ToUpperInterCaps() : javaTypes[this.BaseTypeNum]; }
         }
 
         public string CsType
         {
-            get { return this.IsProfileEnum ? this.Name.ToUpperInterCaps() : csTypes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return this.IsProfileEnum ? this.Name.ToUpperInterCaps() : csTypes[this.BaseTypeNum]; }
         }
 
         public string PrimativeCsType
         {
-            get { return primativeCsTypes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return primativeCsTypes[this.BaseTypeNum]; }
         }
 
         public string ObjCppType
         {
-            get { return this.IsProfileEnum ? "FIT" + this.Name.ToUpperInterCaps() : "FIT" + objCppTypes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return this.IsProfileEnum ? "FIT" + this.Name.ToUpperInterCaps() : "FIT" + objCppTypes[this.BaseTypeNum]; }
         }
 
         public string SwiftProfileType
@@ -82,7 +88,7 @@ namespace FitGen
 
         public string SwiftPrimativeType
         {
-            get { return swiftPrimativeTypes[this.BaseType & Fit.BASE_TYPE_NUM_MASK]; }
+            get { return swiftPrimativeTypes[this.BaseTypeNum]; }
         }
         #endregion
 

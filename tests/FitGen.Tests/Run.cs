@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 
 namespace FitGen.Tests
 {
@@ -24,11 +25,8 @@ namespace FitGen.Tests
         public static string OnExample(params string[] args)
         {
             string folder = NewFolder();
-            string[] all = new string[args.Length + 8];
-            new[] { "-version", "21.188", "-out", folder, "-base", Example("BaseConfig.csv") }.CopyTo(all, 0);
-            args.CopyTo(all, 6);
-            all[args.Length + 6] = Example("Types.csv");
-            all[args.Length + 7] = Example("Messages.csv");
+            string[] all = new[] { "-version", "21.188", "-out", folder, "-base", Example("BaseConfig.csv") }
+                .Concat(args).Concat(new[] { Example("Types.csv"), Example("Messages.csv") }).ToArray();
             string error;
             Assert(FitGen(out error, all) == 0, error);
             return folder;
