@@ -114,8 +114,8 @@ typedef struct
 #pragma pack(pop)
 
 // RAM variables of the messages
-<%Mesgs.%><%RamCount:!=0%>extern FIT_<%Name:U/%><%RamConfigName:!=:U%>_<%RamConfigName/%><%/RamConfigName%>_MESG fit_ram_<%Name/%><%RamIsArray:TRUE%>[<%RamCount/%>]<%/RamIsArray%>;
-<%/RamCount%><%/Mesgs.%>
+<%Files.%><%FileMesgs.%><%Ram:!=%>extern FIT_<%Mesg.Name:U/%><%Mesg.RamConfigName:!=:U%>_<%Mesg.RamConfigName/%><%/Mesg.RamConfigName%>_MESG <%Ram/%><%Mesg.RamIsArray:TRUE%>[<%Mesg.RamCount/%>]<%/Mesg.RamIsArray%>;
+<%/Ram%><%/FileMesgs.%><%/Files.%>
 // RAM variables of the fields
 <%Files.%><%FileMesgs.%><%FileMesgValues.%><%EnabledFileFields.%><%Ram:!=%>extern FIT_<%Field.Type.Name:U/%> <%RamPointer:TRUE%>*<%/RamPointer%><%RamVariable/%>;
 <%/Ram%><%/EnabledFileFields.%><%/FileMesgValues.%><%/FileMesgs.%><%/Files.%>

@@ -64,9 +64,9 @@ namespace FitGen.Tests
             Assert.Equal("FIT_MANUFACTURER_DEVELOPMENT", fileId.FileFields.Single(f => f.Field.Name == "manufacturer").Init);
             Assert.Equal(("&device_serial", "time_created"), (fileId.FileFields.Single(f => f.Field.Name == "serial_number").Ram, fileId.FileFields.Single(f => f.Field.Name == "time_created").Ram));
             FitGen.File settings = profile.Files.GetFileWithName("settings");
-            Assert.Equal(("short", 2, "fit_ram_user_profile", true), (settings.GetFileMesg("device_settings").ConfigName, settings.GetMesgCount(profile.Mesgs.Get("user_profile")), settings.GetFileMesg("user_profile").Ram, settings.Ram));
+            Assert.Equal(("short", 2, "user_profile_ram", true), (settings.GetFileMesg("device_settings").ConfigName, settings.GetMesgCount(profile.Mesgs.Get("user_profile")), settings.GetFileMesg("user_profile").Ram, settings.Ram));
             Assert.Equal((5, "act"), (profile.Files.GetFileWithNameAndType("act", "activity").Count, profile.Files[2].Name));
-            Assert.Equal((2, true, "", 3), (profile.Mesgs.Get("user_profile").RamCount, profile.Mesgs.Get("user_profile").RamIsArray, profile.Mesgs.Get("user_profile").RamConfigName, settings.RamCount));
+            Assert.Equal((2, true, "", 4), (profile.Mesgs.Get("user_profile").RamCount, profile.Mesgs.Get("user_profile").RamIsArray, profile.Mesgs.Get("user_profile").RamConfigName, settings.RamCount));
         }
 
         [Fact]
