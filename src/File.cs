@@ -53,7 +53,7 @@ namespace FitGen
                         size += Program.Profile.Config.Alignment - remaining;
                     size += 6;
                     long padding = Fit.FILE_CRC_SIZE % Program.Profile.Config.Alignment; // Pad to the end of the alignment
-                    size += (Program.Profile.Config.Alignment - padding);
+                    size += (Program.Profile.Config.Alignment - padding) % Program.Profile.Config.Alignment;
                 }
                 return (uint) size;
             }
@@ -293,7 +293,7 @@ namespace FitGen
 
         public int GetMesgCount( Mesg mesg )
         {
-            for ( int i = 0; i < mesgs[Program.Config.ProductIndex].Count; i++ )
+            for ( int i = 0; Program.Config.ProductIndex < mesgs.Count && i < mesgs[Program.Config.ProductIndex].Count; i++ )
             {
                 if ( mesgs[Program.Config.ProductIndex][i].Mesg == mesg )
                     return mesgs[Program.Config.ProductIndex][i].Count;
@@ -303,7 +303,7 @@ namespace FitGen
 
         public string GetMesgConfigName( Mesg mesg )
         {
-            for ( int i = 0; i < mesgs[Program.Config.ProductIndex].Count; i++ )
+            for ( int i = 0; Program.Config.ProductIndex < mesgs.Count && i < mesgs[Program.Config.ProductIndex].Count; i++ )
             {
                 if ( mesgs[Program.Config.ProductIndex][i].Mesg == mesg )
                     return mesgs[Program.Config.ProductIndex][i].ConfigName;

@@ -15,6 +15,7 @@ namespace FitGen.Tests
 
         private static FitGen.File File(string product, string type)
         {
+            Program.Config.OutputUsesByteAlignment = false; // As at FitGen's start
             Run.OnExample("-lang", "py");
             Program.Config.ProductIndex = Program.Profile.Configs.FindIndex(config => config.Name == product);
             Program.Config.OutputUsesByteAlignment = true;
@@ -36,7 +37,7 @@ namespace FitGen.Tests
             Assert.Equal(FitProfileResourcesC.FitFiles().GetFiles("").OrderBy(name => name), Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
             Assert.Contains(expected, System.IO.File.ReadAllText(Path.Combine(folder, "fit_ram.c")));
             // fit_ram.c asserts that each file's struct is as large as its header, File.Size and CRC
-            Process gcc = Process.Start(new ProcessStartInfo("gcc", "-c -Wall -Werror fit_ram.c -o " + Path.Combine(folder, "fit_ram.o")) { WorkingDirectory = folder, RedirectStandardError = true });
+            Process gcc = Process.Start(new ProcessStartInfo("gcc", "-c -Wall -Werror fit_ram.c -o \"" + Path.Combine(folder, "fit_ram.o") + "\"") { WorkingDirectory = folder, RedirectStandardError = true });
             string errors = gcc.StandardError.ReadToEnd();
             gcc.WaitForExit();
             Assert.True(gcc.ExitCode == 0, errors);
@@ -58,6 +59,9 @@ namespace FitGen.Tests
                 crc = CRC.Get16(crc, b);
             Assert.Equal(crc, device.HdrCRC);
             Assert.Equal(("0x" + (crc & 0xFF).ToString("X"), "0x" + (crc >> 8).ToString("X")), (device.HdrCRCLow, device.HdrCRCHigh));
+            // Aligned to 2, the CRC needs no pad
+            Program.Profile.Configs[1] = new ProfileConfig("Sensor a=2 p");
+            Assert.Equal(("", 140u), (device.CrcPadInit, device.Size));
         }
 
         [Fact]
