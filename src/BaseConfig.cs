@@ -24,12 +24,14 @@ namespace FitGen
             Profile = profile;
         }
 
-        public void LoadBaseConfigFiles(List<string> filenames)
+        public bool LoadBaseConfigFiles(List<string> filenames)
         {
+            bool loaded = true;
             foreach (string filename in filenames)
             {
-                LoadBaseConfigFile(filename);
+                loaded &= LoadBaseConfigFile(filename);
             }
+            return loaded;
         }
 
         public bool LoadBaseConfigFile(string filename)

@@ -34,7 +34,7 @@ namespace FitGen
             {
                 if (entry.StartsWith("d="))
                 {
-                    names.AddRange(entry.TrimStart('d', '=').Split(','));
+                    names.AddRange(entry.Substring(2).Split(','));
                 }
             }
 

@@ -90,7 +90,8 @@ namespace FitGen
             if ( baseFiles.Count > 0 )
             {
                 BaseConfig baseConfig = new BaseConfig( Profile );
-                baseConfig.LoadBaseConfigFiles( baseFiles );
+                if ( !baseConfig.LoadBaseConfigFiles( baseFiles ) )
+                    return Fail( "cannot apply the BASE config files" );
                 baseConfig.ApplyBaseConfigToProfile();
             }
             Config.ProductIndex = productIndex;

@@ -34,6 +34,7 @@ namespace FitGen.Tests
             FitGen.File device = Program.Profile.Files[0];
             Assert.Equal((2, true, "dev", "rwe", "Device"), (device.Count, device.Ram, device.Name, device.Config.Capability.Flags, device.Config.Capability.Directory));
             Assert.Equal("FIT_FILE_FLAGS_READ | FIT_FILE_FLAGS_WRITE | FIT_FILE_FLAGS_ERASE", device.Config.Capability.FlagsInit);
+            Assert.Equal((0, ""), (device.GetMesgCount(new Mesg()), device.GetMesgConfigName(new Mesg()))); // No messages for the product
             Assert.Equal((1, 2, true), (new ProfileConfig("Sensor\np").Alignment, new ProfileConfig("x alignment=2").Alignment, new ProfileConfig("x pad").Pad));
         }
 
@@ -88,6 +89,7 @@ namespace FitGen.Tests
             baseConfig.ApplyBaseConfigToProfile();
 
             Assert.Equal(new[] { "compact" }, mesg.Config.AltMesgDefConfigNames);
+            Assert.Equal(new List<string> { "default", "dive" }, BaseMesg.ParseProductHeader("d=dive"));
             Assert.Equal(new List<int> { 8, 2 }, mesg.GetField("name").Config.Counts);
             Assert.Equal(new List<int> { 1, 1 }, mesg.GetField("type").Config.Counts);
 

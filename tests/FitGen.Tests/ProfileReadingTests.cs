@@ -85,6 +85,8 @@ namespace FitGen.Tests
             Assert.Contains("-version", error);
             Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-lang", "rust", types, mesgs));
             Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", types));
+            Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-base", types, types, mesgs));
+            Assert.Contains("ERROR reading", error);
             Assert.Equal(1, Run.FitGen(out error, "-version", "21.188", "-out"));
         }
     }
