@@ -388,9 +388,9 @@ namespace FitGen
             string classes = Path.GetFullPath( Path.Combine( folder, "classes" ) );
             Directory.CreateDirectory( classes );
             JavaCompileArgs compileArgs = new JavaCompileArgs();
-            compileArgs.Args = "-encoding UTF-8 -d " + classes;
+            compileArgs.Args = "-encoding UTF-8 -d \"" + classes + "\"";
             compileArgs.SourcePatterns = sourcePatterns;
-            if ( !RunTool( "javac", compileArgs.Args + " " + string.Join( " ", compileArgs.Files ), "." ) )
+            if ( !RunTool( "javac", compileArgs.Args + " " + string.Join( " ", compileArgs.Files.ConvertAll( file => "\"" + file + "\"" ) ), "." ) )
                 return false;
 
             JavaArchiveArgs archiveArgs = new JavaArchiveArgs();

@@ -67,7 +67,7 @@ namespace FitGen.Tests
             Assert.Contains("public Float speed;", profile);
             Assert.Contains("public MesgCount countType;", profile);
 
-            Process jar = Process.Start(new ProcessStartInfo("jar", "tf " + Path.Combine(folder, "fit.jar")) { RedirectStandardOutput = true });
+            Process jar = Process.Start(new ProcessStartInfo("jar", "tf \"" + Path.Combine(folder, "fit.jar") + "\"") { RedirectStandardOutput = true });
             string entries = jar.StandardOutput.ReadToEnd();
             jar.WaitForExit();
             Assert.Contains("com/garmin/fit/Profile.class", entries);

@@ -29,9 +29,9 @@ namespace FitGen
 
             StringBuilder OptionArgs = new StringBuilder();
 
-            OptionArgs.AppendFormat("u{0} {1} ", this.Options, this.Output);
+            OptionArgs.AppendFormat("u{0} \"{1}\" ", this.Options, this.Output);
 
-            Args.AppendFormat("cm{0} {1} {2} ", this.Options, this.Manifest, this.Output);
+            Args.AppendFormat("cm{0} \"{1}\" \"{2}\" ", this.Options, this.Manifest, this.Output);
 
             if (!string.IsNullOrEmpty(this.Entry))
             {
