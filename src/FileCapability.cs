@@ -25,10 +25,10 @@ namespace FitGen
 
                 for (int i = 0; i < Flags.Length; i++)
                 {
-                    if (i > 0)
+                    if (flagsInit != "" && "rwe".IndexOf(Char.ToLower(Flags[i])) >= 0)
                         flagsInit += " | ";
 
-                    switch (Flags[i])
+                    switch (Char.ToLower(Flags[i]))
                     {
                         case 'r':
                             flagsInit += "FIT_FILE_FLAGS_READ";

@@ -39,7 +39,7 @@ namespace FitGen {
 			}
 		}
 		public void Write(string path, string template) {
-			StreamWriter streamWriter = new StreamWriter(path);
+			using StreamWriter streamWriter = new StreamWriter(path);
 			Set("Path", path);
 			AddResource("Implements", path);
 			AddResource("PublicDefinitions", path);
@@ -124,11 +124,11 @@ namespace FitGen {
 								content = "";
 							break;
 						case "IS":
-							if((values[i] is string && !values[i].Equals(option.value)) || (values[i] is int && (int)values[i] != Convert.ToInt32(option.value)) || (values[i] is float && (float)values[i] != Convert.ToDouble(option.value)))
+							if((values[i] is string && !values[i].Equals(option.value)) || (values[i] is int && (int)values[i] != Convert.ToInt32(option.value)) || (values[i] is float && (float)values[i] != Convert.ToSingle(option.value)))
 								content = "";
 							break;
 						case "!":
-							if((values[i] is string && values[i].Equals(option.value)) || (values[i] is int && (int)values[i] == Convert.ToInt32(option.value)) || (values[i] is float && (float)values[i] == Convert.ToDouble(option.value)))
+							if((values[i] is string && values[i].Equals(option.value)) || (values[i] is int && (int)values[i] == Convert.ToInt32(option.value)) || (values[i] is float && (float)values[i] == Convert.ToSingle(option.value)))
 								content = "";
 							break;
 						case "H":
