@@ -88,9 +88,9 @@ namespace FitGen {
 		public bool IsPublic { get { return isPublic; } set { isPublic = value; } }
 		public int Array { get { return array; } set { array = value; } }
 		public bool IsArray { get { return array >= 0; } }
-		public bool IsArrayNotString { get { return array >= 0 && type.BaseType != 7; } }
-		public bool IsString { get { return type.BaseType == 7; } }
-		public bool IsStringClassArray { get { return isStringClassArray && type.BaseType == 7; } set { if(type.BaseType == 7) isStringClassArray = value; else isStringClassArray = false; } }
+		public bool IsArrayNotString { get { return array >= 0 && type.BaseType != Fit.BASE_TYPE_STRING; } }
+		public bool IsString { get { return type.BaseType == Fit.BASE_TYPE_STRING; } }
+		public bool IsStringClassArray { get { return isStringClassArray && type.BaseType == Fit.BASE_TYPE_STRING; } set { if(type.BaseType == Fit.BASE_TYPE_STRING) isStringClassArray = value; else isStringClassArray = false; } }
 		public bool IsArrayNotStringOrIsStringClassArray { get { return IsArrayNotString || IsStringClassArray; } }
 		public bool IsAccumulated { get { return isAccumulated; } set { isAccumulated = value; } }
 		public int Count { get { return Config.Count; } set { Config.Count = value; } }
@@ -121,7 +121,7 @@ namespace FitGen {
 			get {
 				if(scale != 1)
 					return "FIT_FLOAT32";
-				if(type.BaseType == 7)
+				if(type.BaseType == Fit.BASE_TYPE_STRING)
 					return "FIT_WSTRING";
 				return "FIT_" + type.Name.ToUpper();
 			}
