@@ -32,18 +32,18 @@ namespace FitGen
                 {
                     if (fileMesg.SelectConfig)
                     {
-                        size += 1 + fileMesg.Mesg.DefSize + ( 1 + fileMesg.Mesg.Size ) * fileMesg.Count;
+                        size += Fit.RECORD_HDR_SIZE + fileMesg.Mesg.DefSize + ( Fit.RECORD_HDR_SIZE + fileMesg.Mesg.Size ) * fileMesg.Count;
 
                         if ( Program.Config.OutputUsesByteAlignment && this.Profile.Config.Pad )
                         {
-                            size += ( Program.Profile.Config.Alignment - ( 1 + fileMesg.Mesg.DefSize % Program.Profile.Config.Alignment ) );
+                            size += ( Program.Profile.Config.Alignment - ( Fit.RECORD_HDR_SIZE + fileMesg.Mesg.DefSize % Program.Profile.Config.Alignment ) );
                             if ( Program.Profile.Config.Alignment > 1 )
                             {
                                 size += ( Program.Profile.Config.Alignment - 1 ) * fileMesg.Count;
                             }
                         }
                     }
-                    var deselected = fileMesg.DeselectConfig;
+                    _ = fileMesg.DeselectConfig;
                 }
                 if ( Program.Config.OutputUsesByteAlignment && this.Profile.Config.Pad )
                 {
@@ -131,7 +131,7 @@ namespace FitGen
             get
             {
                 int count = FileMesgs.Count( mesg => !string.IsNullOrEmpty( mesg.Ram ) );  // First count the messages
-                count    += FileMesgs.Sum( mesg => mesg.FileMesgValues.Sum( fileMesgVal => fileMesgVal.EnabledFileFields.Count( fileMesg => !string.IsNullOrEmpty( fileMesg.Ram ) ) ) ); // Now count all
+                count    += FileMesgs.Sum( mesg => mesg.FileMesgValues.Sum( fileMesgVal => fileMesgVal.EnabledFileFields.Count( fileField => !string.IsNullOrEmpty( fileField.Ram ) ) ) ); // Now count all
                 return count;
             }
         }

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
-using System.Resources;
-using FitGen.Properties;
 
 namespace FitGen {
 	public class FileMesg {
@@ -35,7 +33,7 @@ namespace FitGen {
 		}
 		public string DefPadInit {
 			get {
-				int pad = Profile.Config.Alignment - (1 + (Mesg.DefSize % Profile.Config.Alignment));
+				int pad = Profile.Config.Alignment - (Fit.RECORD_HDR_SIZE + (Mesg.DefSize % Profile.Config.Alignment));
 				string str = "";
 				if(pad > 0) {
 					str += "{ ";

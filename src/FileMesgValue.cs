@@ -37,21 +37,21 @@ namespace FitGen
 
                 // Create the list of fileFields sorted by 'fields'. This is needed for byte alignment
                 // as out of order fields will not align properly on the byte boundaries
-                foreach (var f in fields)
+                foreach (var field in fields)
                 {
-                    // Check for dynamic message index field
-                    if (f.Num == 251)
+                    // Check for the pad field added for byte alignment
+                    if (field.Num == Fit.PAD_FIELD_NUM)
                     {
-                        fileFields.Add(new FileField(this, f));
+                        fileFields.Add(new FileField(this, field));
                         continue;
                     }
 
                     // Otherwise find the corresponding field
-                    foreach (var i in FileFields)
+                    foreach (var fileField in FileFields)
                     {
-                        if (f.Num == i.Field.Num)
+                        if (field.Num == fileField.Field.Num)
                         {
-                            fileFields.Add(i);
+                            fileFields.Add(fileField);
                         }
                     }
                 }
