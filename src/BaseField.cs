@@ -27,7 +27,7 @@ namespace FitGen
             BaseMesg = baseMesg;
         }
 
-        public void ParseProductConfig(string config, List<string> altMesgName)
+        public void ParseProductConfig(string config, List<string> altMesgNames)
         {
             if (string.IsNullOrWhiteSpace(config))
             {
@@ -36,12 +36,12 @@ namespace FitGen
 
             List<string> values = config.Replace("d=", "").Split('\n', ' ', ',').ToList();
 
-            if (altMesgName.Count != values.Count)
+            if (altMesgNames.Count != values.Count)
             {
-                throw new Exception(string.Format("Message counts do not match for {0} ({1}) and {2} ({3})", BaseMesg.Name, altMesgName.Count, Name, values.Count));
+                throw new Exception(string.Format("Message counts do not match for {0} ({1}) and {2} ({3})", BaseMesg.Name, altMesgNames.Count, Name, values.Count));
             }
 
-            var parsedCounts = altMesgName
+            var parsedCounts = altMesgNames
                 .Zip(values, (k, v) => new { Key = k, Value = v })
                 .ToDictionary(x => x.Key, x => Convert.ToInt32(x.Value));
 

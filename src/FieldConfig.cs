@@ -168,12 +168,12 @@ namespace FitGen
                     case "capability":
                     case "c":
                         if ( nameValue.Length <= 1 ) continue;
-                        string[] v = nameValue[1].Split( new char[] { ',' } );
-                        if ( v.Length < 3 ) continue;
+                        string[] capabilityValues = nameValue[1].Split( new char[] { ',' } );
+                        if ( capabilityValues.Length < 3 ) continue;
                         FieldCapability fieldCapability = new FieldCapability( field );
-                        fieldCapability.FileName = v[0];
-                        fieldCapability.CountType = v[1];
-                        fieldCapability.Count = Convert.ToInt32( v[2] );
+                        fieldCapability.FileName = capabilityValues[0];
+                        fieldCapability.CountType = capabilityValues[1];
+                        fieldCapability.Count = Convert.ToInt32( capabilityValues[2] );
                         capabilities.Add( fieldCapability );
                         continue;
                     case "file":
@@ -182,16 +182,16 @@ namespace FitGen
                         FileMesg fileMesg;
                         int fileMesgIndex;
                         if ( nameValue.Length <= 1 ) continue;
-                        string[] p = nameValue[1].Split( new char[] { ',' } );
-                        if ( p.Length < 3 ) continue;
-                        fileMesgIndex = Convert.ToInt32( p[1] );
-                        if ( p[0] == "all" )
+                        string[] fileValues = nameValue[1].Split( new char[] { ',' } );
+                        if ( fileValues.Length < 3 ) continue;
+                        fileMesgIndex = Convert.ToInt32( fileValues[1] );
+                        if ( fileValues[0] == "all" )
                         {
                             fileMesg = File.GetAllFilesMesg( field.Mesg.Name );
                         }
                         else
                         {
-                            file = field.Mesg.Profile.Files.GetFileWithName( p[0] );
+                            file = field.Mesg.Profile.Files.GetFileWithName( fileValues[0] );
                             if ( file != null )
                             {
                                 fileMesg = file.GetFileMesg( field.Mesg.Name );
@@ -199,7 +199,7 @@ namespace FitGen
                             else
                             {
                                 fileMesg = null;
-                                Console.Error.Write( "WARNING Invalid file {0} specified for field {1} in message {2}.\n", p[0], field.Name, field.Mesg.Name );
+                                Console.Error.Write( "WARNING Invalid file {0} specified for field {1} in message {2}.\n", fileValues[0], field.Name, field.Mesg.Name );
                             }
                         }
                         // We will locate the file and messages to reference an aggregate variable
@@ -210,17 +210,17 @@ namespace FitGen
                             {
                                 if ( fileField.Field == field )
                                 {
-                                    fileField.Init = p[2];
-                                    if ( p.Length >= 4 )
+                                    fileField.Init = fileValues[2];
+                                    if ( fileValues.Length >= 4 )
                                     {
-                                        fileField.RamVariable = p[3];
+                                        fileField.RamVariable = fileValues[3];
                                     }
-                                    if ( p.Length >= 5 )
+                                    if ( fileValues.Length >= 5 )
                                     {
-                                        char[] x = p[4].ToCharArray();
-                                        for ( int j = 0; j < x.Length; j++ )
+                                        char[] flags = fileValues[4].ToCharArray();
+                                        for ( int j = 0; j < flags.Length; j++ )
                                         {
-                                            if ( x[j] == 'p' /* pointer */)
+                                            if ( flags[j] == 'p' /* pointer */)
                                             {
                                                 fileField.RamPointer = true;
                                             }
@@ -231,7 +231,7 @@ namespace FitGen
                         }
                         else
                             Console.Error.Write( "WARNING Invalid message index {0} while setting value for field {1} in message {2} in file {3}.\n",
-                                                 fileMesgIndex, field.Name, field.Mesg.Name, p[0] );
+                                                 fileMesgIndex, field.Name, field.Mesg.Name, fileValues[0] );
                         continue;
                 }
             }

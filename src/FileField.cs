@@ -158,9 +158,9 @@ namespace FitGen
             }
         }
 
-        public FileField(FileMesgValue fileMesg, Field field)
+        public FileField(FileMesgValue fileMesgValue, Field field)
         {
-            FileMesgValue = fileMesg;
+            FileMesgValue = fileMesgValue;
             Field = field;
             InitConfig = "";
             RamVariable = "";

@@ -232,10 +232,10 @@ namespace FitGen
         // otherwise appends the field to the fields list.
         public void SetField(Field field)
         {
-            Field f = GetField( field.Name );
-            if ( f != null )
+            Field existingField = GetField( field.Name );
+            if ( existingField != null )
             {
-                f.Set( field );
+                existingField.Set( field );
                 return;
             }
 
@@ -243,10 +243,10 @@ namespace FitGen
             {
                 if (!field.Name.Equals("checksum") && !field.Name.Equals("pad"))
                 {
-                    Field c = GetField( "checksum" );
-                    if (c != null)
+                    Field checksumField = GetField( "checksum" );
+                    if (checksumField != null)
                     {
-                        int i = this.fields.IndexOf(c);
+                        int i = this.fields.IndexOf(checksumField);
                         this.fields.Insert(i, field);
                         return;
                     }
@@ -359,10 +359,10 @@ namespace FitGen
             foreach ( Field field in this.Fields ) {
                 foreach ( SubField subField in field.SubFields ) {
                     foreach ( SubFieldMap map in subField.Maps ) {
-                        foreach ( Field subField2 in Fields ) {
-                            if ( subField2.Name == map.Name ) {
-                                map.Num = subField2.Num;
-                                map.Value = Convert.ToInt32( subField2.Type.GetValue( map.ValueName ).Value );
+                        foreach ( Field refField in Fields ) {
+                            if ( refField.Name == map.Name ) {
+                                map.Num = refField.Num;
+                                map.Value = Convert.ToInt32( refField.Type.GetValue( map.ValueName ).Value );
                                 break;
                             }
                         }
