@@ -129,7 +129,6 @@ namespace FitGen
                     for (int productIndex = 0; productIndex < Profile.Configs.Count; productIndex++)
                     {
                         Program.Config.ProductIndex = productIndex;
-                        var profileConfig = Profile.Config;
                         MesgConfig mesgConfig = mesg.Config;
                         FieldConfig fieldConfig = field.Config;
 

@@ -78,8 +78,7 @@ namespace FitGen {
 					else
 						content = Parse(content);
 					foreach(Option option in element.options) {
-						string optionName = option.name;
-						switch(optionName) {
+						switch(option.name) {
 						case "F":
 						case "Format":
 							if(option.value != null)
