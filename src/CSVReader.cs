@@ -9,13 +9,13 @@ namespace FitGen {
 
 		public CSVReader() {}
 
-		public void Read(string file) {
+		public void Read(string text) {
 			List<string> row = new List<string>();
 			string cell = "";
 			bool isQuoted = false;
 			cells.Clear();
-			for(int i = 0; i < file.Length; i++) {
-				char ch = file[i];
+			for(int i = 0; i < text.Length; i++) {
+				char ch = text[i];
 				switch(ch) {
 				case '\n':
 				case '\r':
