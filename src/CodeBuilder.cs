@@ -53,7 +53,6 @@ namespace FitGen {
 			AddResource("PrivateFunctions", path);
 			AddResource("Properties", path);
 			streamWriter.Write(Parse(template));
-			streamWriter.Close();
 		}
 		public string Parse(string template) {
 			StringBuilder sb = new StringBuilder();
